@@ -34,11 +34,11 @@ namespace Model
         {
             get
             {
-                // The list is filled on first access only; later changes to the files are not
-                // seen.
+                // The list is kept from the first access that loads every file; later changes
+                // to the files are not seen.
                 if (_all == null)
                 {
-                    _all = new List<FieldType>();
+                    List<FieldType> all = new List<FieldType>();
                     // Each XML file in the DbType folder under the startup path is one database.
                     // Its name without the extension becomes the Properties key, so "MySql.xml"
                     // gives the key "MySql".
@@ -56,11 +56,11 @@ namespace Model
                             string Value = dom_item.Attributes["Value"].Value.Trim();
                             // Items with the same DbType from different files are merged into one
                             // FieldType, one Properties entry per file.
-                            FieldType item = _all.Find(x => x.DbType == dbType);
+                            FieldType item = all.Find(x => x.DbType == dbType);
                             if (item == null)
                             {
                                 item = new FieldType();
-                                _all.Add(item);
+                                all.Add(item);
                             }
                             item.DbType = dbType;
                             // Throws if one file lists the same DbType twice, because the key
@@ -69,6 +69,7 @@ namespace Model
                             item.Properties.Add(file.Name.Remove(file.Name.LastIndexOf(".")), Value);
                         }
                     }
+                    _all = all;
                 }
                 return _all;
             }
